@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -402,7 +403,8 @@ namespace GarneLio
                 using (UdpClient sender = new UdpClient())
                 {
                     sender.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                    sender.Connect(new IPEndPoint(IPAddress.Broadcast, (int)_port));
+                    sender.EnableBroadcast = true;
+                    sender.Connect(new IPEndPoint(IPAddress.Parse(ConfigurationManager.AppSettings["BroadcastAddress"]), (int)_port));
                     byte[] data = null;
 
                     if (type == MessageType.GroupMessage)
