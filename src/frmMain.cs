@@ -266,6 +266,18 @@ namespace GarneLio
         /// <returns>String.</returns>
         private string RemoteColorHTML(string uName, int size)
         {
+            return RemoteColorHTML(uName, size, formatList);
+        }
+
+        /// <summary>
+        /// Gets the Remotes Name as colored HTML name, as the given users-colors/-format define it.
+        /// </summary>
+        /// <param name="uName">Name of the remote.</param>
+        /// <param name="size">The font size.</param>
+        /// <param name="formatList">The users-colors/-format.</param>
+        /// <returns>String.</returns>
+        internal static string RemoteColorHTML(string uName, int size, Dictionary<string, int[]> formatList)
+        {
             UserColor c;
             UserFormat f;
             int[] fm = new int[2];
@@ -373,6 +385,17 @@ namespace GarneLio
         /// <param name="s">The given text.</param>
         /// <returns>System.String.</returns>
         private string GetHTML(string s)
+        {
+            return GetHTML(s, _HTML);
+        }
+
+        /// <summary>
+        /// Gets the given text as HTML string.
+        /// </summary>
+        /// <param name="s">The given text.</param>
+        /// <param name="_HTML">Whether HTML is allowed.</param>
+        /// <returns>System.String.</returns>
+        internal static string GetHTML(string s, object _HTML)
         {
             if (!(bool)_HTML)
             {
