@@ -123,11 +123,12 @@ namespace GarneLio
             string message = null;
             try
             {
+                //One socket for all messages, so that none sent in between is lost
+                receiver = new UdpClient();
+                receiver.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+                receiver.Client.Bind(new IPEndPoint(IPAddress.Any, (int)_port));
                 while (true)
                 {
-                    receiver = new UdpClient();
-                    receiver.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                    receiver.Client.Bind(new IPEndPoint(IPAddress.Any, (int)_port));
                     IPEndPoint remoteClient = new IPEndPoint(IPAddress.Any, (int)_port);
                     try
                     {
