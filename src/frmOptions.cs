@@ -30,11 +30,11 @@ namespace GarneLio
             this.iUGroup = groupI;
             this.iUPrivate = privateI;
             this.iC = cL;
-            // The temp lists start empty. The OK button swaps them in, so results hold only the
-            // entries set while this dialog was open.
-            this.pTemp = new List<string>();
-            this.gTemp = new List<string>();
-            this.cTemp = new List<string>();
+            // The temp lists start as copies. The OK button swaps them in, so results hold the
+            // entries as this dialog leaves them.
+            this.pTemp = new List<string>(privateI);
+            this.gTemp = new List<string>(groupI);
+            this.cTemp = new List<string>(cL);
             // The checkboxes stay disabled until a user is picked in the list.
             this.cbPrivate.Enabled = false;
             this.cbGroup.Enabled = false;
@@ -78,9 +78,8 @@ namespace GarneLio
             {
                 cbPrivate.Enabled = true;
                 cbGroup.Enabled = true;
-                // Setting Checked here raises CheckedChanged. A user who is already ignored is
-                // therefore added to the temp list as well. Clearing both boxes first makes the
-                // reset fire the Remove branch.
+                // Setting Checked here raises CheckedChanged, which keeps a user at most once in
+                // the temp list. Clearing both boxes first makes the reset fire the Remove branch.
                 cbGroup.Checked = false;
                 cbPrivate.Checked = false;
                 if (iUGroup.Contains(lbIgnore.SelectedItem as string))
@@ -101,10 +100,9 @@ namespace GarneLio
         {
             if (lbIgnore.SelectedIndex != -1)
             {
+                gTemp.Remove(lbIgnore.SelectedItem.ToString());
                 if (cbGroup.Checked)
                     gTemp.Add(lbIgnore.SelectedItem.ToString());
-                else
-                    gTemp.Remove(lbIgnore.SelectedItem.ToString());
             }
         }
 
@@ -112,10 +110,9 @@ namespace GarneLio
         {
             if (lbIgnore.SelectedIndex != -1)
             {
+                pTemp.Remove(lbIgnore.SelectedItem.ToString());
                 if (cbPrivate.Checked)
                     pTemp.Add(lbIgnore.SelectedItem.ToString());
-                else
-                    pTemp.Remove(lbIgnore.SelectedItem.ToString());
             }
         }
 
