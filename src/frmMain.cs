@@ -1034,7 +1034,7 @@ namespace GarneLio
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void druckenToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            stringToPrint = userName + " - GruopChat\n\n" + wbChat.Document.Body.InnerText;
+            stringToPrint = userName + " - GroupChat\n\n" + wbChat.Document.Body.InnerText;
             printDocument1.DocumentName = userName + " - GroupChat";
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
