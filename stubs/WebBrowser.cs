@@ -45,7 +45,7 @@ namespace GarneLio
         {
             internal HtmlDocument(WebBrowser browser)
             {
-                Body = new HtmlElement(browser, "");
+                Body = new HtmlElement(browser);
             }
 
             public HtmlElement Body { get; private set; }
@@ -59,12 +59,11 @@ namespace GarneLio
             private static readonly Regex Tag = new Regex(@"<(/?)(\w+)[^>]*?(/?)>");
             private static readonly HashSet<string> VoidTags = new HashSet<string> { "br", "hr", "img", "input", "meta", "link", "wbr" };
             private readonly WebBrowser browser;
-            private string html;
+            private string html = "";
 
-            internal HtmlElement(WebBrowser browser, string html)
+            internal HtmlElement(WebBrowser browser)
             {
                 this.browser = browser;
-                this.html = html;
             }
 
             public string InnerHtml
@@ -107,7 +106,7 @@ namespace GarneLio
                             continue;
                         }
                         if (depth == 0)
-                            children.Add(new HtmlElement(browser, ""));
+                            children.Add(new HtmlElement(browser));
                         if (m.Groups[3].Value == "" && !VoidTags.Contains(m.Groups[2].Value.ToLowerInvariant()))
                             depth++;
                     }
