@@ -375,7 +375,7 @@ namespace GarneLio
                 {
                     SendMessage(tbChat.Text, MessageType.GroupMessage);
                 }
-                e.Handled = true;
+                e.SuppressKeyPress = true;
                 tbChat.Text = "";
             }
         }

@@ -11,7 +11,10 @@ namespace GarneLio.Tests
         {
             RichTextBox tb = Get<RichTextBox>(f, "tbChat");
             tb.Text = text;
-            Call(f, "tbChat_KeyDown", tb, new KeyEventArgs(Keys.Return));
+            KeyEventArgs enter = new KeyEventArgs(Keys.Return);
+            Call(f, "tbChat_KeyDown", tb, enter);
+            // The Enter that sends must not reach the input as a line break.
+            Assert.True(enter.SuppressKeyPress);
         }
 
         static string Html(Form f)
