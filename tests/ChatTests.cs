@@ -7,16 +7,6 @@ namespace GarneLio.Tests
 {
     public class ChatTests
     {
-        static void Type(Form f, string text)
-        {
-            RichTextBox tb = Get<RichTextBox>(f, "tbChat");
-            tb.Text = text;
-            KeyEventArgs enter = new KeyEventArgs(Keys.Return);
-            Call(f, "tbChat_KeyDown", tb, enter);
-            // The Enter that sends must not reach the input as a line break.
-            Assert.True(enter.SuppressKeyPress);
-        }
-
         static string Html(Form f)
         {
             return Get<WebBrowser>(f, "wbChat").Document.Body.InnerHtml;

@@ -86,11 +86,9 @@ namespace GarneLio.Tests
             int port = FreePort();
             using (frmMain main = Login("Anna", port))
             {
-                RichTextBox tb = Get<RichTextBox>(main, "tbChat");
                 for (int i = 0; i < 40; i++)
                 {
-                    tb.Text = "Zeile " + i;
-                    Call(main, "tbChat_KeyDown", tb, new KeyEventArgs(Keys.Return));
+                    Type(main, "Zeile " + i);
                 }
                 Assert.True(Until(() => Chat(main).Contains("Zeile 39")));
                 // The print dialog needs a printer: cancelled, it leaves the text that Print would lay out.

@@ -91,6 +91,17 @@ namespace GarneLio.Tests
             return main;
         }
 
+        /// <summary>Types the text into the chat window's input and presses Enter.</summary>
+        public static void Type(Form f, string text)
+        {
+            RichTextBox tb = Get<RichTextBox>(f, "tbChat");
+            tb.Text = text;
+            KeyEventArgs enter = new KeyEventArgs(Keys.Return);
+            Call(f, "tbChat_KeyDown", tb, enter);
+            // The Enter that sends must not reach the input as a line break.
+            Assert.True(enter.SuppressKeyPress);
+        }
+
         /// <summary>The text that a chat window shows.</summary>
         public static string Chat(Form f)
         {
