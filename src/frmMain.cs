@@ -151,79 +151,92 @@ namespace GarneLio
                     }
                     if (message != null)
                     {
-                        if (message.Substring(0, 5) == "<msg>")
+                        //A malformed message is dropped, the receiving goes on
+                        try
                         {
-                            message = message.Remove(0, 5);
-                            int nameEnd = message.IndexOf("\"");
-                            //The name of the person who sent the message is converted into a string data format.
-                            string name = message.Substring(0, nameEnd);
-                            message = message.Remove(0, nameEnd + 1);
-                            if (name == userName)
+                            if (message.Substring(0, 5) == "<msg>")
                             {
-                                setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: orange;\">[" + MyColorHTML(RemoveComputerName(name), 10) + "] " + DateTime.Now + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
+                                message = message.Remove(0, 5);
+                                int nameEnd = message.IndexOf("\"");
+                                //The name of the person who sent the message is converted into a string data format.
+                                string name = message.Substring(0, nameEnd);
+                                message = message.Remove(0, nameEnd + 1);
+                                if (name == userName)
+                                {
+                                    setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: orange;\">[" + MyColorHTML(RemoveComputerName(name), 10) + "] " + DateTime.Now + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
+                                }
+                                else if (!GIgnore.Contains(name) && !iC.Contains(RemoveCompName(name)))
+                                {
+                                    setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: green;\">[" + RemoteColorHTML(name, 10) + "] " + DateTime.Now.ToString() + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
+                                }
                             }
-                            else if (!GIgnore.Contains(name) && !iC.Contains(RemoveCompName(name)))
+                            //Opens a ContactChat window for a received private message.
+                            else if (message.Substring(0, 5) == "<ums>")
                             {
-                                setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: green;\">[" + RemoteColorHTML(name, 10) + "] " + DateTime.Now.ToString() + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
+                                message = message.Remove(0, 5);
+                                int nameEnd = message.IndexOf("\"");
+                                //Get names and message
+                                string names = message.Substring(0, nameEnd);
+                                string msg = message.Remove(0, nameEnd + 1);
+                                nameEnd = names.IndexOf("|");
+                                //Names-String has the Format sender | receiver
+                                string sender = names.Substring(0, nameEnd);
+                                string recipient = names.Substring(nameEnd + 1);
+                                if (!PIgnore.Contains(sender) && recipient == userName && !uList.Contains(sender))
+                                {
+                                    CommunicateWithCall cwc = new CommunicateWithCall(CommunicateWith);
+                                    Invoke(cwc, new object[] { sender, msg, false });
+                                }
                             }
-                        }
-                        //Opens a ContactChat window for a received private message.
-                        else if (message.Substring(0, 5) == "<ums>")
-                        {
-                            message = message.Remove(0, 5);
-                            int nameEnd = message.IndexOf("\"");
-                            //Get names and message
-                            string names = message.Substring(0, nameEnd);
-                            string msg = message.Remove(0, nameEnd + 1);
-                            nameEnd = names.IndexOf("|");
-                            //Names-String has the Format sender | receiver
-                            string sender = names.Substring(0, nameEnd);
-                            string recipient = names.Substring(nameEnd + 1);
-                            if (!PIgnore.Contains(sender) && recipient == userName && !uList.Contains(sender))
+                            //A user has logged on.
+                            else if (message.Substring(0, 5) == "<lon>")
                             {
-                                CommunicateWithCall cwc = new CommunicateWithCall(CommunicateWith);
-                                Invoke(cwc, new object[] { sender, msg, false });
-                            }
-                        }
-                        //A user has logged on.
-                        else if (message.Substring(0, 5) == "<lon>")
-                        {
-                            message = message.Remove(0, 5);
-                            if (message != userName)
-                            {
-                                setText("<hr><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: red;\">[SYSTEM] " + DateTime.Now + "<br/></span>&nbsp;" + RemoteColorHTML(RemoveComputerName(message), 12) + " <span style=\"font-size: 10px; font-family: Verdana; font-style: normal; color: green;\"> hat sich gerade ANGEMELDET</span><hr>");
-                            }
-                            ListBoxAdd(message);
-                        }
-                        //A user has logged off.
-                        else if (message.Substring(0, 5) == "<lof>")
-                        {
-                            message = message.Remove(0, 5);
-                            setText("<hr><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: red;\">[SYSTEM] " + DateTime.Now + "<br/></span>&nbsp;" + RemoteColorHTML(RemoveComputerName(message), 12) + " <span style=\"font-size: 10px; font-family: Verdana; font-style: normal; color: green;\"> hat sich gerade ABGEMELDET</span><hr>");
-                            ListBoxRemove(message);
-                        }
-                        else if (message.Substring(0, 5) == "<nam>")
-                        {
-                            message = message.Remove(0, 5);
-                            int colorPoint = message.IndexOf("|");
-                            string name = message.Substring(0, colorPoint);
-                            if (name != userName)
-                            {
+                                message = message.Remove(0, 5);
+                                if (message != userName)
+                                {
+                                    setText("<hr><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: red;\">[SYSTEM] " + DateTime.Now + "<br/></span>&nbsp;" + RemoteColorHTML(RemoveComputerName(message), 12) + " <span style=\"font-size: 10px; font-family: Verdana; font-style: normal; color: green;\"> hat sich gerade ANGEMELDET</span><hr>");
+                                }
                                 ListBoxAdd(message);
                             }
-                            message = message.Remove(0, colorPoint + 1);
-                            colorPoint = message.IndexOf("|");
-                            int color = int.Parse(message.Substring(0, colorPoint));
-                            int format = int.Parse(message.Substring(colorPoint + 1));
-                            if (!formatList.ContainsKey(name))
+                            //A user has logged off.
+                            else if (message.Substring(0, 5) == "<lof>")
                             {
-                                formatList.Add(name, new int[] { color, format });
+                                message = message.Remove(0, 5);
+                                setText("<hr><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: red;\">[SYSTEM] " + DateTime.Now + "<br/></span>&nbsp;" + RemoteColorHTML(RemoveComputerName(message), 12) + " <span style=\"font-size: 10px; font-family: Verdana; font-style: normal; color: green;\"> hat sich gerade ABGEMELDET</span><hr>");
+                                ListBoxRemove(message);
                             }
-                            else
+                            else if (message.Substring(0, 5) == "<nam>")
                             {
-                                formatList.Remove(name);
-                                formatList.Add(name, new int[] { color, format });
+                                message = message.Remove(0, 5);
+                                int colorPoint = message.IndexOf("|");
+                                string name = message.Substring(0, colorPoint);
+                                if (name != userName)
+                                {
+                                    ListBoxAdd(message);
+                                }
+                                message = message.Remove(0, colorPoint + 1);
+                                colorPoint = message.IndexOf("|");
+                                int color = int.Parse(message.Substring(0, colorPoint));
+                                int format = int.Parse(message.Substring(colorPoint + 1));
+                                if (!formatList.ContainsKey(name))
+                                {
+                                    formatList.Add(name, new int[] { color, format });
+                                }
+                                else
+                                {
+                                    formatList.Remove(name);
+                                    formatList.Add(name, new int[] { color, format });
+                                }
                             }
+                        }
+                        catch (ArgumentOutOfRangeException)
+                        {
+                        }
+                        catch (FormatException)
+                        {
+                        }
+                        catch (OverflowException)
+                        {
                         }
                         //ScrollToEnd WebBrowser
                         try

@@ -42,6 +42,10 @@ namespace GarneLio.Tests
             using (frmMain anna = Login("Anna", port))
             {
                 ListBox contacts = Get<ListBox>(anna, "lbContacts");
+                // Malformed datagrams are dropped; the receiving goes on.
+                Send(port, "<x>");
+                Send(port, "<msg>ohne Trenner");
+                Send(port, "<nam>Zoe@pc|grün|fett");
                 Send(port, "<lon>Bert@pc");
                 Assert.True(Until(() => Chat(anna).Contains("Bert  hat sich gerade ANGEMELDET")));
                 Send(port, "<nam>Bert@pc|2|1");
