@@ -118,7 +118,7 @@ namespace GarneLio
 
         private void btnPCban_Click(object sender, EventArgs e)
         {
-            IgnorePC a = new IgnorePC(this.iC);
+            IgnorePC a = new IgnorePC(this.cTemp);
             a.ShowDialog();
             if (a.DialogResult == DialogResult.OK)
             {
@@ -126,6 +126,7 @@ namespace GarneLio
                 this.cTemp = a.IgnorePCS;
                 this.lblIgPCS.Text = string.Format("Ignorierte PCs: {0}", this.cTemp.Count);
             }
+            a.Dispose();
         }
 
     }

@@ -49,6 +49,9 @@ namespace GarneLio.Tests
                         Click(i, "btnOK");
                     });
                     Click(o, "btnPCban");
+                    // Opened again, the dialog starts from what it set before.
+                    Answer<IgnorePC>(i => Click(i, "btnOK"));
+                    Click(o, "btnPCban");
                     pcs = Get<Label>(o, "lblIgPCS").Text;
                     Click(o, "button1");
                 });
