@@ -64,12 +64,7 @@ namespace GarneLio
         /// <summary>
         /// Defines the <see cref="List{String}"/> of blocked computers.
         /// </summary>
-        private List<string> CompIngnore;
-
-        /// <summary>
-        /// Defines the <see cref="List{String}"/> of image-capable contacts.
-        /// </summary>
-        private List<string> iC;
+        private List<string> CompIgnore;
 
         /// <summary>
         /// Defines the users-colors/-format <see cref="Dictionary{String, Int32}"/>.
@@ -107,8 +102,7 @@ namespace GarneLio
             uList = new List<string>();
             GIgnore = new List<string>();
             PIgnore = new List<string>();
-            CompIngnore = new List<string>();
-            iC = new List<string>();
+            CompIgnore = new List<string>();
             _HTML = false;
             formatList = new Dictionary<string, int[]>();
             string version = Application.ProductVersion.Remove(Application.ProductVersion.LastIndexOf('.'));
@@ -165,7 +159,7 @@ namespace GarneLio
                                 {
                                     setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: orange;\">[" + MyColorHTML(RemoveComputerName(name), 10) + "] " + DateTime.Now + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
                                 }
-                                else if (!GIgnore.Contains(name) && !iC.Contains(RemoveCompName(name)))
+                                else if (!GIgnore.Contains(name) && !CompIgnore.Contains(RemoveCompName(name)))
                                 {
                                     setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: green;\">[" + RemoteColorHTML(name, 10) + "] " + DateTime.Now.ToString() + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
                                 }
@@ -919,12 +913,12 @@ namespace GarneLio
                 {
                     Titems.Add((string)item);
                 }
-                frmOptions option = new frmOptions((bool)_HTML, ref GIgnore, ref PIgnore, ref Titems, ref iC);
+                frmOptions option = new frmOptions((bool)_HTML, ref GIgnore, ref PIgnore, ref Titems, ref CompIgnore);
                 option.ShowDialog();
                 _HTML = option.HTML;
                 PIgnore = option.IngorePrivate;
                 GIgnore = option.IgnoreGroup;
-                iC = option.IgnorePC;
+                CompIgnore = option.IgnorePC;
             }
         }
 
