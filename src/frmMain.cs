@@ -159,7 +159,7 @@ namespace GarneLio
                                 {
                                     setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: orange;\">[" + MyColorHTML(RemoveComputerName(name), 10) + "] " + DateTime.Now + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
                                 }
-                                else if (!GIgnore.Contains(name) && !CompIgnore.Contains(RemoveCompName(name)))
+                                else if (!GIgnore.Contains(name) && !CompIgnore.Contains(GetComputerName(name)))
                                 {
                                     setText("<br/><span style=\"font-size: 8px; font-family: Verdana; font-style: italic; color: green;\">[" + RemoteColorHTML(name, 10) + "] " + DateTime.Now.ToString() + "<br/><span style=\"font-size: 12px; font-family: Verdana; font-style: normal; color: black;\">&nbsp; " + GetHTML(message) + "</span>");
                                 }
@@ -255,11 +255,11 @@ namespace GarneLio
         }
 
         /// <summary>
-        /// Removes the computer name from the given text.
+        /// Gets the computer name from the given user name, upper-cased.
         /// </summary>
-        /// <param name="s"></param>
-        /// <returns></returns>
-        private string RemoveCompName(string s)
+        /// <param name="s">User's name with the computer name.</param>
+        /// <returns>String.</returns>
+        private string GetComputerName(string s)
         {
             int pt = s.IndexOf("@");
             s = s.Substring(pt + 1);
