@@ -916,7 +916,7 @@ namespace GarneLio
                 frmOptions option = new frmOptions((bool)_HTML, ref GIgnore, ref PIgnore, ref Titems, ref CompIgnore);
                 option.ShowDialog();
                 _HTML = option.HTML;
-                PIgnore = option.IngorePrivate;
+                PIgnore = option.IgnorePrivate;
                 GIgnore = option.IgnoreGroup;
                 CompIgnore = option.IgnorePC;
             }

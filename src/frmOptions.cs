@@ -51,7 +51,7 @@ namespace GarneLio
             set { cbHTML.Checked = value; }
         }
 
-        public List<string> IngorePrivate
+        public List<string> IgnorePrivate
         {
             get { return iUPrivate; }
         }
