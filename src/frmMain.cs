@@ -42,7 +42,7 @@ namespace GarneLio
         private UserFormat myFormat = UserFormat.None;
 
         /// <summary>
-        /// The HTML used port.
+        /// The used port and whether HTML is allowed.
         /// </summary>
         private object _port, _HTML;
 
