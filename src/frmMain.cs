@@ -139,7 +139,7 @@ namespace GarneLio
                     {
                         break;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         continue;
                     }
@@ -288,7 +288,7 @@ namespace GarneLio
         {
             UserColor c;
             UserFormat f;
-            int[] fm = new int[2];
+            int[] fm;
             if (formatList.TryGetValue(uName, out fm))
             {
                 c = (UserColor)fm[0];
