@@ -326,12 +326,12 @@ namespace GarneLio
         }
 
         /// <summary>
-        /// Gets the my name as colored HTML string using the specified size.
+        /// Gets the own name as colored HTML string using the specified size.
         /// </summary>
-        /// <param name="p">The p.</param>
+        /// <param name="name">The own name.</param>
         /// <param name="size">The size.</param>
         /// <returns>System.String.</returns>
-        private string MyColorHTML(string p, int size)
+        private string MyColorHTML(string name, int size)
         {
             string color = "";
             switch (myCol)
@@ -356,7 +356,7 @@ namespace GarneLio
                 case UserFormat.ItalicBold: format = "font-style: italic; font-weight: bold"; break;
                 case UserFormat.None: format = "font-style: normal"; break;
             }
-            return "<span style=\"font-size: " + size + "px; color: " + color + ";" + format + "\">" + p + "</span>";
+            return "<span style=\"font-size: " + size + "px; color: " + color + ";" + format + "\">" + name + "</span>";
         }
 
         /// <summary>
@@ -401,11 +401,11 @@ namespace GarneLio
         /// Gets the given text as HTML string.
         /// </summary>
         /// <param name="s">The given text.</param>
-        /// <param name="_HTML">Whether HTML is allowed.</param>
+        /// <param name="html">Whether HTML is allowed.</param>
         /// <returns>System.String.</returns>
-        internal static string GetHTML(string s, object _HTML)
+        internal static string GetHTML(string s, object html)
         {
-            if (!(bool)_HTML)
+            if (!(bool)html)
             {
                 s = s.Replace("&", "&amp;");
                 s = s.Replace("<", "&lt;");
@@ -838,13 +838,13 @@ namespace GarneLio
         /// <summary>
         /// Opens the ContactChat window to communicate with the given name.
         /// </summary>
-        /// <param name="p">The P.</param>
-        /// <param name="message">The message.</param>
-        /// <param name="me">if set to <c>true</c> [me].</param>
-        private void CommunicateWith(string p, string message, bool me)
+        /// <param name="partner">The chat partner's name.</param>
+        /// <param name="message">The partner's first message, or an empty string.</param>
+        /// <param name="me">if set to <c>true</c>, the own user opens the chat.</param>
+        private void CommunicateWith(string partner, string message, bool me)
         {
-            uList.Add(p);
-            f = new frmUserChat(userName, p, ref _port, ref _HTML, message, ref formatList);
+            uList.Add(partner);
+            f = new frmUserChat(userName, partner, ref _port, ref _HTML, message, ref formatList);
             f.FormClosed += new FormClosedEventHandler(f_FormClosed);
             f.Show();
         }

@@ -45,21 +45,21 @@ namespace GarneLio
         /// Initialisiert eine neue Instanz der <see cref="frmUserChat"/>.
         /// </summary>
         /// <param name="userName">The own user's name.</param>
-        /// <param name="p">The chat partner's name.</param>
+        /// <param name="partner">The chat partner's name.</param>
         /// <param name="port">The used port.</param>
         /// <param name="HTML">Whether HTML is allowed.</param>
         /// <param name="message">The partner's first message, or an empty string.</param>
         /// <param name="formatList">The users-colors/-format.</param>
-        public frmUserChat(string userName, string p, ref object port, ref object HTML, string message, ref Dictionary<string, int[]> formatList)
+        public frmUserChat(string userName, string partner, ref object port, ref object HTML, string message, ref Dictionary<string, int[]> formatList)
         {
             InitializeComponent();
             this.userName = userName;
-            this.ChatPartner = p;
+            this.ChatPartner = partner;
             this._port = port;
             this._HTML = HTML;
             this.message = message;
             this.formatList = formatList;
-            this.Text = p.Remove(p.LastIndexOf('@')) + " - PrivateChat";
+            this.Text = partner.Remove(partner.LastIndexOf('@')) + " - PrivateChat";
             //Binds at once, so that the partner's next message waits for this window
             receiver = new UdpClient();
             receiver.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
