@@ -22,7 +22,7 @@ namespace GarneLio.Tests
                 Assert.Equal(Color.Blue, user.ForeColor);
                 Assert.Equal("<lon>Anna@" + Host, net.Next("<lon>"));
                 Assert.Equal("<nam>Anna@" + Host + "|5|0", net.Next("<nam>"));
-                // Job 14: the status bar tells that the network is there, and input is open.
+                // The status bar tells that the network is there, and input is open.
                 Assert.Equal("Netzwerk verfügbar.", Get<ToolStripStatusLabel>(main, "toolStripStatusLabel1").Text);
                 Assert.True(Get<RichTextBox>(main, "tbChat").Enabled);
                 main.Close();
