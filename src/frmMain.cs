@@ -47,7 +47,7 @@ namespace GarneLio
         private object _port, _HTML;
 
         /// <summary>
-        /// Defines the <see cref="List{String}"/> of custom contacts.
+        /// Defines the <see cref="List{String}"/> of contacts with an open private chat window.
         /// </summary>
         private List<string> uList;
 
